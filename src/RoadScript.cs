@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class RoadScript : MonoBehaviour
+{
+    public static int side;
+
+    void Awake()  //флипаем текстуру (выставляем направление автомобиля уровня)
+    {
+		this.transform.localScale = new Vector3(side, 1, 1);
+    }
+}

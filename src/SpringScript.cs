@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class SpringScript : MonoBehaviour
+{
+    Vector3 start_position;
+    void Awake()
+    {
+        start_position = gameObject.transform.localPosition;
+    }
+    void OnEnable()
+    {
+		gameObject.transform.localPosition = start_position;
+        gameObject.transform.rotation = new Quaternion(0, 0 , 0, 0);
+		 
+    }
+
+    
+}
