@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class RoadScript : MonoBehaviour
 {
-    public static int side;
+    public static int side = 1;
 
     void Awake()  //флипаем текстуру (выставляем направление автомобиля уровня)
     {

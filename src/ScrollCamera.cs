@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 public class ScrollCamera : MonoBehaviour, IDragHandler, IPointerDownHandler
 {
-    public static  float camera_factor;
+    public static  float camera_factor = 1;
     
     CameraScript camera_script;
     Vector3 start_position;

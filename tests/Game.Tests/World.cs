@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The game's state is static, so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Base of every test: an empty world and an empty save, and objects built as a scene holds them.
+/// </summary>
+public abstract class World
+{
+    protected World()
+    {
+        Engine.Reset();
+        PlayerPrefs.DeleteAll();
+        Manager.love = false;
+    }
+
+    /// <summary>
+    /// Adds T to a new object, lets setup fill its fields as the scene would, then wakes it.
+    /// </summary>
+    protected static T Create<T>(Action<T> setup = null) where T : Component, new()
+    {
+        GameObject game_object = new GameObject(typeof(T).Name);
+        game_object.SetActive(false);
+        T component = game_object.AddComponent<T>();
+        if (setup != null)
+        {
+            setup(component);
+        }
+        game_object.SetActive(true);
+        return component;
+    }
+
+    protected static GameScript NewGame()
+    {
+        GameObject music = new GameObject("fond_sound");
+        music.SetActive(false);
+        return Create<GameScript>(game => game.fond_sound = music);
+    }
+
+    protected static void Play(float seconds)
+    {
+        for (int i = 0; i < seconds * 4; i++)
+        {
+            Engine.PlayFrame(0.25f);
+        }
+    }
+}
