@@ -24,6 +24,25 @@ public static class Program
         controller.SetActive(true);
         SceneManager.LoadScene(2);
 
+        FactoryPanel panel = CreatePanel(factory_index);
+        panel.gameObject.SetActive(true);
+        Show("At start", panel);
+
+        for (int frame = 0; frame < seconds * 60; frame++)
+        {
+            Engine.PlayFrame(1f / 60);
+        }
+
+        Show("After " + seconds + " s", panel);
+        controller.SendMessage("OnApplicationQuit");
+    }
+
+    /// <summary>
+    /// Builds a factory panel, hidden, with the rows, sets and buttons that FactoryPanel's comments
+    /// require.
+    /// </summary>
+    public static FactoryPanel CreatePanel(int factory_index)
+    {
         GameObject panel_object = new GameObject("FactoryPanel");
         panel_object.SetActive(false);
         panel_object.AddComponent<RectTransform>();
@@ -50,16 +69,7 @@ public static class Program
         panel.load_fast = new Sprite();
         panel.unload_fast = new Sprite();
         panel.factory_index = factory_index;
-        panel_object.SetActive(true);
-        Show("At start", panel);
-
-        for (int frame = 0; frame < seconds * 60; frame++)
-        {
-            Engine.PlayFrame(1f / 60);
-        }
-
-        Show("After " + seconds + " s", panel);
-        controller.SendMessage("OnApplicationQuit");
+        return panel;
     }
 
     static void Show(string title, FactoryPanel panel)

@@ -365,8 +365,8 @@ public class FactoryPanel : MonoBehaviour {
 			import [2].SetActive (true);
 			import [2].transform.GetChild (0).GetComponent <Image> ().sprite = cargo_image [23];
 			import [2].transform.GetChild (1).GetComponent <Text> ().text = LanguageBase.language.cargo [23];
-			import [2].transform.GetChild (2).GetComponent <Text> ().text = Manager.cargo [37].ToString ();
-			if (Manager.cargo [37] < 1)
+			import [2].transform.GetChild (2).GetComponent <Text> ().text = Manager.cargo [34].ToString ();
+			if (Manager.cargo [34] < 1)
 				import [2].transform.GetChild (2).GetComponent <Text> ().color = new Color32 (255, 70, 70, 255); 
 			else
 				import [2].transform.GetChild (2).GetComponent <Text> ().color = new Color32 (50, 120, 170, 255);
@@ -381,8 +381,8 @@ public class FactoryPanel : MonoBehaviour {
 				import [3].transform.GetChild (2).GetComponent <Text> ().color = new Color32 (50, 120, 170, 255);
 			import [3].transform.GetChild (3).GetComponent <Text> ().text = "12000";
 			import [4].SetActive (true);
-			import [4].transform.GetChild (0).GetComponent <Image> ().sprite = cargo_image [23];
-			import [4].transform.GetChild (1).GetComponent <Text> ().text = LanguageBase.language.cargo [23];
+			import [4].transform.GetChild (0).GetComponent <Image> ().sprite = cargo_image [22];
+			import [4].transform.GetChild (1).GetComponent <Text> ().text = LanguageBase.language.cargo [22];
 			import [4].transform.GetChild (2).GetComponent <Text> ().text = Manager.cargo [36].ToString ();
 			if (Manager.cargo [36] < 1)
 				import [4].transform.GetChild (2).GetComponent <Text> ().color = new Color32 (255, 70, 70, 255); 
@@ -1163,7 +1163,7 @@ public class FactoryPanel : MonoBehaviour {
 			// "240" is the figure that cargo type 3 carries on every panel in this file.
 			export [0].transform.GetChild (3).GetComponent <Text> ().text = "240";
 			export [0].transform.GetChild (4).GetComponent <FactoryButton> ().SetInfo (8, 0, 21);
-			if (MapScripts.label_index == 9) export [0].transform.GetChild (4).GetComponent<Image> ().sprite = load_sprite;
+			if (MapScripts.label_index == 8) export [0].transform.GetChild (4).GetComponent<Image> ().sprite = load_sprite;
 			else export [0].transform.GetChild (4).GetComponent<Image> ().sprite = load_fast;
 			// One export row: 250.
 			GetComponent <RectTransform> ().sizeDelta = new Vector3 (900, 250);

@@ -528,16 +528,14 @@ public class GameScript : MonoBehaviour
 
             if (Manager.cargo[40] > 0) //soap
             {
-                // progress[20] is also advanced by the pulley in cycle 5, so the two recipes share
-                // one counter.
-                if (progress[20] > 11)
+                if (progress[21] > 11)
                 {
                     Manager.cargo[40]--;
-                    progress[20] = 0;
+                    progress[21] = 0;
                 }
                 else
                 {
-                    progress[20]++;
+                    progress[21]++;
                 }
             }
 
@@ -743,9 +741,7 @@ public class GameScript : MonoBehaviour
                     }
                 }
                 
-                // Entry needs only one unit of slot 52 but takes two, so one unit left makes it
-                // -1.
-                if (Manager.cargo[51] > 0 && Manager.cargo[52] > 0) //Core forging
+                if (Manager.cargo[51] > 0 && Manager.cargo[52] > 1) //Core forging
                 {
                     Manager.cargo[51]--;
                     Manager.cargo[52] -= 2;
