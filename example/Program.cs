@@ -15,10 +15,11 @@ public static class Program
         float seconds = args.Length > 1 ? float.Parse(args[1]) : 60;
         SceneManager.build_list = new string[] { "Menu", "Garage", "Map" };
 
-        // The persistent controller loads or creates the save.
-        GameObject music = new GameObject("fond_sound");
-        music.SetActive(false);
+        // The persistent controller loads or creates the save; its music object is kept with it.
         GameObject controller = new GameObject("GameManager");
+        GameObject music = new GameObject("fond_sound");
+        music.transform.parent = controller.transform;
+        music.SetActive(false);
         controller.SetActive(false);
         controller.AddComponent<GameScript>().fond_sound = music;
         controller.SetActive(true);

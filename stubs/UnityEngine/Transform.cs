@@ -46,6 +46,11 @@ namespace UnityEngine
             }
         }
 
+        public int childCount
+        {
+            get { return children.Count; }
+        }
+
         public void Translate(float x, float y, float z)
         {
             localPosition = localPosition + new Vector3(x, y, z);

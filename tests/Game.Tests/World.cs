@@ -15,6 +15,8 @@ public abstract class World
         Engine.Reset();
         PlayerPrefs.DeleteAll();
         Manager.love = false;
+        Manager.all_sound = 0;
+        Manager.transport_number = 0;
     }
 
     /// <summary>
@@ -37,7 +39,19 @@ public abstract class World
     {
         GameObject music = new GameObject("fond_sound");
         music.SetActive(false);
-        return Create<GameScript>(game => game.fond_sound = music);
+        return Create<GameScript>(game =>
+        {
+            music.transform.parent = game.transform;
+            game.fond_sound = music;
+        });
+    }
+
+    protected static GameObject MainCamera()
+    {
+        GameObject camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        return camera;
     }
 
     protected static void Play(float seconds)
