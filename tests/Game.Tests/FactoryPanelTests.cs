@@ -7,13 +7,6 @@ public class FactoryPanelTests : World
     static readonly Color red = new Color32(255, 70, 70, 255);
     static readonly Color blue = new Color32(50, 120, 170, 255);
 
-    static FactoryPanel Show(int factory_index)
-    {
-        FactoryPanel panel = Program.CreatePanel(factory_index);
-        panel.gameObject.SetActive(true);
-        return panel;
-    }
-
     static Text Cell(GameObject row, int child)
     {
         return row.transform.GetChild(child).GetComponent<Text>();
@@ -28,7 +21,7 @@ public class FactoryPanelTests : World
     public void Job06_ShowAFactory()
     {
         NewGame();
-        FactoryPanel panel = Show(10);
+        FactoryPanel panel = ShowPanel(10);
         Assert.Equal("Building yard", panel.factory_name.text);
         Assert.False(panel.import_set.activeSelf);
         Assert.False(panel.unload_button.activeSelf);
@@ -60,7 +53,7 @@ public class FactoryPanelTests : World
         Manager.cargo[64] = 30;
         Manager.cargo[65] = 40;
         Manager.cargo[66] = 9;
-        FactoryPanel panel = Show(11);
+        FactoryPanel panel = ShowPanel(11);
         Assert.True(panel.construction_set.activeSelf);
         Assert.False(panel.export_set.activeSelf);
         Assert.Equal("/40", Cell(panel.construction[0], 4).text);
@@ -82,7 +75,7 @@ public class FactoryPanelTests : World
     public void AnotherFactoryLeavesNoRowsBehind()
     {
         NewGame();
-        FactoryPanel panel = Show(8);
+        FactoryPanel panel = ShowPanel(8);
         panel.factory_index = 0;
         Manager.isCargoUpdate();
         Assert.True(panel.import[0].activeSelf);
@@ -96,7 +89,7 @@ public class FactoryPanelTests : World
     {
         NewGame();
         MapScripts.label_index = 8;
-        FactoryPanel panel = Show(17);
+        FactoryPanel panel = ShowPanel(17);
         Assert.Same(panel.load_sprite, panel.export[0].transform.GetChild(4).GetComponent<Image>().sprite);
         MapScripts.label_index = 9;
         Manager.isCargoUpdate();
@@ -111,7 +104,7 @@ public class FactoryPanelTests : World
         {
             Manager.cargo[i] = i;
         }
-        FactoryPanel panel = Show(8);
+        FactoryPanel panel = ShowPanel(8);
         string[] names = new string[6];
         string[] stocks = new string[6];
         for (int i = 0; i < 6; i++)

@@ -30,8 +30,7 @@ public class MapTests : World
     {
         NewGame();
         MapScripts.label_index = 15;
-        FactoryPanel panel = Program.CreatePanel(10);
-        panel.gameObject.SetActive(true);
+        FactoryPanel panel = ShowPanel(10);
         Click(panel, 1);
         Assert.Equal(1, ExpedientScript.factory_area);
         Assert.Equal(14, Manager.scene_number);
@@ -44,8 +43,7 @@ public class MapTests : World
         NewGame();
         SceneManager.LoadScene(2);
         MapScripts.label_index = 3;
-        FactoryPanel panel = Program.CreatePanel(10);
-        panel.gameObject.SetActive(true);
+        FactoryPanel panel = ShowPanel(10);
         Click(panel, 1);
         FastPanel express = Object.FindObjectOfType<FastPanel>();
         Assert.True(express != null);
@@ -53,13 +51,19 @@ public class MapTests : World
         Assert.Equal(2, Manager.scene_number);
     }
 
+    // A region of map area 5, and the hidden map panel that it opens.
+    static PointerScript Region(GameObject map_panel)
+    {
+        map_panel.SetActive(false);
+        Create<ControlScript>(control => control.map_panel = map_panel);
+        return Create<PointerScript>(pointer => pointer.map_area = 5);
+    }
+
     [Fact]
     public void Job08_EnterAMapRegion()
     {
         GameObject map_panel = new GameObject("map_panel");
-        map_panel.SetActive(false);
-        Create<ControlScript>(control => control.map_panel = map_panel);
-        PointerScript region = Create<PointerScript>(pointer => pointer.map_area = 5);
+        PointerScript region = Region(map_panel);
         GameObject vehicle = new GameObject("vehicle");
         vehicle.AddComponent<TransportScript>();
         region.gameObject.SendMessage("OnTriggerEnter2D", vehicle.AddComponent<Collider2D>());
@@ -72,9 +76,7 @@ public class MapTests : World
     {
         MapScripts.label_index = 2;
         GameObject map_panel = new GameObject("map_panel");
-        map_panel.SetActive(false);
-        Create<ControlScript>(control => control.map_panel = map_panel);
-        PointerScript region = Create<PointerScript>(pointer => pointer.map_area = 5);
+        PointerScript region = Region(map_panel);
         region.gameObject.SendMessage("OnTriggerEnter2D", new GameObject("rock").AddComponent<Collider2D>());
         Assert.Equal(2, MapScripts.label_index);
         Assert.False(map_panel.activeSelf);

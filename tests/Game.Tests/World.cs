@@ -46,6 +46,14 @@ public abstract class World
         });
     }
 
+    // The panel as the example builds it, shown.
+    protected static FactoryPanel ShowPanel(int factory_index)
+    {
+        FactoryPanel panel = Program.CreatePanel(factory_index);
+        panel.gameObject.SetActive(true);
+        return panel;
+    }
+
     protected static GameObject MainCamera()
     {
         GameObject camera = new GameObject("Main Camera");
