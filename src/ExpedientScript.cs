@@ -54,7 +54,7 @@ public class ExpedientScript : MonoBehaviour
 			while(position.y+cargo_size[factory_area].y/2.0f<6.0f && count>0)
 			{
 				count--;
-				Transform tr=Instantiate(cargo_prefab[factory_area],position,new Quaternion(0.0f,0.0f,0.0f,0.0f)).transform;
+				Transform tr=Instantiate(cargo_prefab[factory_area],position,Quaternion.identity).transform;
 				tr.parent=transform;
 				position.y+=cargo_size[factory_area].y;
 			}

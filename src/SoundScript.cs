@@ -8,7 +8,7 @@ public class SoundScript : MonoBehaviour
 	void OnEnable()
 	{
 		sound = GetComponent<AudioSource>();
-		clip_count = Random.Range(0, clip.Length - 1);
+		clip_count = Random.Range(0, clip.Length);
 		sound.clip = clip[clip_count];
 		sound.Play();
 	}

@@ -10,7 +10,7 @@ public class SpringScript : MonoBehaviour
     void OnEnable()
     {
 		gameObject.transform.localPosition = start_position;
-        gameObject.transform.rotation = new Quaternion(0, 0 , 0, 0);
+        gameObject.transform.rotation = Quaternion.identity;
 		 
     }
 

@@ -32,6 +32,7 @@ public class FactorySceneTests : World
         Assert.Equal(3, factory.transform.childCount);
         Assert.Equal(new Vector3(-39, 3.2f), factory.transform.GetChild(1).position);
         Assert.Equal(new Vector3(-37, 1.2f), factory.transform.GetChild(2).position);
+        Assert.Equal(Quaternion.identity, factory.transform.GetChild(2).rotation);
     }
 
     [Fact]

@@ -215,7 +215,7 @@ public class SceneScriptTests : World
         AudioSource sound = music.GetComponent<AudioSource>();
         Assert.True(sound.isPlaying);
         int playing = System.Array.IndexOf(clips, sound.clip);
-        Assert.InRange(playing, 0, 1);
+        Assert.InRange(playing, 0, 2);
         // Each clip that ends is followed by the next, and the last by the first.
         for (int i = 0; i < 3; i++)
         {
@@ -254,7 +254,7 @@ public class SceneScriptTests : World
         spring.gameObject.SetActive(false);
         spring.gameObject.SetActive(true);
         Assert.Equal(new Vector3(1, 2), spring.transform.localPosition);
-        Assert.Equal(new Quaternion(0, 0, 0, 0), spring.transform.rotation);
+        Assert.Equal(Quaternion.identity, spring.transform.rotation);
     }
 
     static TrailerScript Trailer()
