@@ -10,7 +10,7 @@ public class SceneScript : MonoBehaviour
     public Transform[] background;
     public float[] speed;
     float position_player;
-    Vector3 posiiton_background;
+    Vector3 position_background;
     Transform player;
 	
     void Awake()
@@ -31,8 +31,8 @@ public class SceneScript : MonoBehaviour
         position_player = player.position.x;
         for (int layer = 0; layer < background.Length; layer++)
         {
-            posiiton_background.x = position_player * speed[layer];
-            background[layer].position = posiiton_background;
+            position_background.x = position_player * speed[layer];
+            background[layer].position = position_background;
         }
     }
 }
