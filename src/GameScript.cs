@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -989,16 +988,14 @@ public class GameScript : MonoBehaviour
         {
             cargo_strings[i] = Manager.cargo[i].ToString();
         }
-        List<string> cargo_list = new List<string>(cargo_strings);
-        PlayerPrefs.SetString("firewood", string.Join(",", cargo_list.ToArray()));
+        PlayerPrefs.SetString("firewood", string.Join(",", cargo_strings));
 
         string[] progress_strings = new string[progress.Length];
         for (int i = 0; i < progress.Length; i++)
         {
             progress_strings[i] = progress[i].ToString();
         }
-        List<string> progress_list = new List<string>(progress_strings);
-        PlayerPrefs.SetString("fraudulently", string.Join(",", progress_list.ToArray()));
+        PlayerPrefs.SetString("fraudulently", string.Join(",", progress_strings));
 
         string[] settings = new string[10];
         settings[0] = Manager.all_sound.ToString();
@@ -1012,8 +1009,7 @@ public class GameScript : MonoBehaviour
         settings[7] = cycle.ToString();
         settings[8] = Manager.fond_sound.ToString();
         settings[9] = "0";
-        List<string> settings_list = new List<string>(settings);
-        PlayerPrefs.SetString("abolishing", string.Join(",", settings_list.ToArray()));
+        PlayerPrefs.SetString("abolishing", string.Join(",", settings));
         // Forces a write to disk instead of waiting for a normal shutdown.
         PlayerPrefs.Save();
     }
