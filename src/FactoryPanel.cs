@@ -72,7 +72,7 @@ public class FactoryPanel : MonoBehaviour {
 		construction_set.SetActive (false);
 		// Uses the same index as the switch below, so the name table needs an entry for every
 		// factory case that is in use.
-		factory_name.text = LanguageBase.language.factory [factory_index].ToString ();
+		factory_name.text = LanguageBase.language.factory [factory_index];
 		// Hidden on every call and shown again only where a case tests Manager.electricity. This
 		// makes the warning disappear on the first refresh after the flag becomes true.
 		electricity.SetActive (false);

@@ -15,6 +15,6 @@ public class OtherScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        part.transform.Translate(-1 * Time.deltaTime, 0.2f * Time.deltaTime, 0);
+        part.Translate(-1 * Time.deltaTime, 0.2f * Time.deltaTime, 0);
     }
 }

@@ -14,7 +14,7 @@ public class SkydiverScript : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		part.transform.Translate(0, -0.5f * Time.deltaTime, 0);
+		part.Translate(0, -0.5f * Time.deltaTime, 0);
 			if (rest > 0) rest -= Time.deltaTime;
 			else
 			{

@@ -7,7 +7,7 @@ public class SpawnTransport : MonoBehaviour
     void Start()
     {
         DontDestroyOnLoad(gameObject);   //говорим системе сохранить текущий объект при перегрузке сцены
-        GameObject spawner = Instantiate(transport[Manager.transport_number]) as GameObject;  //спавним транспорт в соответствии с выбранным из системы
+        GameObject spawner = Instantiate(transport[Manager.transport_number]);  //спавним транспорт в соответствии с выбранным из системы
         spawner.transform.parent = transform;
         DontDestroyOnLoad(spawner);
         Destroy(this);
