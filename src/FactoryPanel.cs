@@ -50,8 +50,8 @@ public class FactoryPanel : MonoBehaviour {
 		// the handler added here keeps this instance reachable. OnDisable removes the handler
 		// again, so each enable/disable cycle adds exactly one handler and removes exactly one,
 		// and repeated reopening never stacks duplicate calls.
-		Manager.CargoUpdate += Compilation;
-		Compilation ();
+		Manager.CargoUpdate += Rebuild;
+		Rebuild ();
 	}
 	
 	/// <summary>
@@ -61,7 +61,7 @@ public class FactoryPanel : MonoBehaviour {
 	/// can run any number of times in a row, and a row left over from another factory index never
 	/// stays visible.
 	/// </summary>
-	void Compilation () {
+	void Rebuild () {
 		// Default height of 550 is the tallest layout, the one with six rows. Every listed case
 		// overrides it, so it only remains when factory_index matches no case. Vector3 converts
 		// implicitly to the Vector2 that sizeDelta takes, and the z value of 0 is dropped.
@@ -1595,10 +1595,10 @@ public class FactoryPanel : MonoBehaviour {
 
 	/// <summary>
 	/// Removes the handler added in OnEnable. Without this, the static event would keep calling
-	/// Compilation on a hidden or destroyed panel, and every re-enable would add one more call per
+	/// Rebuild on a hidden or destroyed panel, and every re-enable would add one more call per
 	/// cargo change.
 	/// </summary>
 	void OnDisable () {
-		Manager.CargoUpdate -= Compilation;
+		Manager.CargoUpdate -= Rebuild;
 	}
 }
