@@ -4,7 +4,6 @@ public class OtherScript : MonoBehaviour
 {
     // Start is called before the first frame update
     Transform part;
-    float rest;
     void Start()
     {
         if (Random.Range(0, 3) != 1) Destroy(gameObject);		
