@@ -5,7 +5,7 @@ public class EconomyTests : World
     // With frames of 0.25 s a new player's tick n comes at 6.25 + 5.25 (n - 1) s and runs cycle
     // n % 11, so each cycle comes again 57.75 s later.
     [Fact]
-    public void Job03_RunTheEconomy()
+    public void RunTheEconomy()
     {
         NewGame();
         int ticks = 0;

@@ -18,7 +18,7 @@ public class FactoryPanelTests : World
     }
 
     [Fact]
-    public void Job06_ShowAFactory()
+    public void ShowAFactory()
     {
         NewGame();
         FactoryPanel panel = ShowPanel(10);

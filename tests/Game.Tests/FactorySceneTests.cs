@@ -19,7 +19,7 @@ public class FactorySceneTests : World
     }
 
     [Fact]
-    public void Job09_LayOutAFactoryScene()
+    public void LayOutAFactoryScene()
     {
         NewGame();
         Manager.cargo[9] = 3;
@@ -80,7 +80,7 @@ public class FactorySceneTests : World
     }
 
     [Fact]
-    public void Job10_DeliverCargo()
+    public void DeliverCargo()
     {
         NewGame();
         Collider2D cargo = Cargo(9);

@@ -10,7 +10,7 @@ public class GameStateTests : World
     }
 
     [Fact]
-    public void Job01_LoadOrCreateTheSave()
+    public void LoadOrCreateTheSave()
     {
         GameScript game = NewGame();
         Assert.Equal(1800, Manager.cash);
@@ -41,7 +41,7 @@ public class GameStateTests : World
     }
 
     [Fact]
-    public void Job02_MigrateTheOlderSave()
+    public void MigrateTheOlderSave()
     {
         OlderSave("Delete");
         NewGame();
@@ -78,7 +78,7 @@ public class GameStateTests : World
     }
 
     [Fact]
-    public void Job04_ChangeScene()
+    public void ChangeScene()
     {
         GameScript game = NewGame();
         Manager.cash = 999;
@@ -101,7 +101,7 @@ public class GameStateTests : World
     }
 
     [Fact]
-    public void Job05_DeleteTheSave()
+    public void DeleteTheSave()
     {
         GameScript game = NewGame();
         Manager.cargo[5] = 9;

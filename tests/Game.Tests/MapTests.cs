@@ -26,7 +26,7 @@ public class MapTests : World
     }
 
     [Fact]
-    public void Job07_LoadOrUnloadAtAFactory()
+    public void LoadOrUnloadAtAFactory()
     {
         NewGame();
         MapScripts.label_index = 15;
@@ -60,7 +60,7 @@ public class MapTests : World
     }
 
     [Fact]
-    public void Job08_EnterAMapRegion()
+    public void EnterAMapRegion()
     {
         GameObject map_panel = new GameObject("map_panel");
         PointerScript region = Region(map_panel);
@@ -83,7 +83,7 @@ public class MapTests : World
     }
 
     [Fact]
-    public void Job13_ExpressPrice()
+    public void ExpressPrice()
     {
         Manager.transport_number = 2;
         FastPanel express = ExpressPanel();

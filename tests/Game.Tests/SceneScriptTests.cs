@@ -7,7 +7,7 @@ using Xunit;
 public class SceneScriptTests : World
 {
     [Fact]
-    public void Job14_FerryPrice()
+    public void FerryPrice()
     {
         Manager.transport_number = 1;
         FerryScript ferry = Create<FerryScript>(script => script.price = script.gameObject.AddComponent<Text>());
@@ -16,7 +16,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job15_BackToTheGarage()
+    public void BackToTheGarage()
     {
         SceneManager.build_list = new string[] { "Menu", "Garage", "Map" };
         NewGame();
@@ -47,7 +47,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job16_VehicleParts()
+    public void VehicleParts()
     {
         PlayerPrefs.SetString("Wheel_3", "0,2,0,0,0,2,2,2");
         MainCamera().AddComponent<GarageScript>();
@@ -92,7 +92,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job17_RecycleBackground()
+    public void RecycleBackground()
     {
         CycleScript cycle = Background(MainCamera());
         Assert.Equal(40, cycle.part[0].position.x);
@@ -113,7 +113,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job18_Parallax()
+    public void Parallax()
     {
         Material received = null;
         SceneScript.change_material listen = soft => received = soft;
@@ -147,7 +147,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job19_DragTheCamera()
+    public void DragTheCamera()
     {
         (ScrollCamera scroll, GameObject camera) = Drag();
         scroll.OnDrag(new PointerEventData { position = new Vector2(20, 120) });
@@ -166,7 +166,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job20_Skydiver()
+    public void Skydiver()
     {
         AircraftScript aircraft = Create<AircraftScript>();
         aircraft.transform.position = new Vector3(0, 100);
@@ -180,7 +180,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job21_DriftingObject()
+    public void DriftingObject()
     {
         Random.InitState(1);
         for (int i = 0; i < 300; i++)
@@ -197,14 +197,14 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job22_RoadDirection()
+    public void RoadDirection()
     {
         RoadScript road = Create<RoadScript>();
         Assert.Equal(new Vector3(1, 1, 1), road.transform.localScale);
     }
 
     [Fact]
-    public void Job23_Music()
+    public void Music()
     {
         AudioClip[] clips = new AudioClip[] { new AudioClip(), new AudioClip(), new AudioClip() };
         SoundScript music = Create<SoundScript>(script =>
@@ -228,7 +228,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job24_SpawnTheVehicle()
+    public void SpawnTheVehicle()
     {
         Manager.transport_number = 1;
         GameObject[] transport = new GameObject[] { new GameObject("truck"), new GameObject("lorry") };
@@ -246,7 +246,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job25_SpringReset()
+    public void SpringReset()
     {
         SpringScript spring = Create<SpringScript>(script => script.transform.localPosition = new Vector3(1, 2));
         spring.transform.localPosition = new Vector3(4, 0);
@@ -271,7 +271,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job26_TipperTrailer()
+    public void TipperTrailer()
     {
         TrailerScript trailer = Trailer();
         HingeJoint2D hinge = trailer.platform.GetComponent<HingeJoint2D>();
@@ -309,7 +309,7 @@ public class SceneScriptTests : World
     }
 
     [Fact]
-    public void Job27_DestroyZone()
+    public void DestroyZone()
     {
         DestroyScript zone = Create<DestroyScript>();
         GameObject rock = new GameObject("rock");

@@ -19,7 +19,7 @@ public class StoreTests : World
     }
 
     [Fact]
-    public void Job11_BuyInTheStore()
+    public void BuyInTheStore()
     {
         PurchaseManager store = Store();
         store.BuyConsumable(0);
@@ -80,7 +80,7 @@ public class StoreTests : World
     }
 
     [Fact]
-    public void Job12_ChooseTheDriver()
+    public void ChooseTheDriver()
     {
         DriverScript driver = Driver();
         Assert.False(driver.gameObject.activeSelf);
