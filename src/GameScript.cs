@@ -111,8 +111,8 @@ public class GameScript : MonoBehaviour
             // removed.
             if (PlayerPrefs.HasKey("Place"))
             {
-                GameObject tempGameManager = new GameObject("LoadSave");
-                UsedSave used_save = tempGameManager.AddComponent<UsedSave>();
+                GameObject load_save = new GameObject("LoadSave");
+                UsedSave used_save = load_save.AddComponent<UsedSave>();
                 
                 if (used_save.Loaded())
                 {
@@ -131,7 +131,7 @@ public class GameScript : MonoBehaviour
                     {
                         progress[i] = used_save.sv.progress[i];
                     }
-                    Destroy(tempGameManager);
+                    Destroy(load_save);
                     // Deleting the key stops the migration from running again on the next launch.
                     PlayerPrefs.DeleteKey("Place");
                     if (PlayerPrefs.HasKey("Restart"))
